@@ -71,6 +71,7 @@ finally {
 System.Threading.Monitor.Exit(this);
 }
 }
+event __xnTimer_OnTimerEventHandler __xnTimer_Event.OnTimer { add { this.add_OnTimer(value); } remove { this.remove_OnTimer(value); } }
 public __xnTimer_EventProvider(object RCWToWrap) {
 this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(RCWToWrap));
 }
