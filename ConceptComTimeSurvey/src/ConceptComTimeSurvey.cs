@@ -200,7 +200,7 @@ namespace ConceptComTimeSurvey {
             // source. The list is then left uncreated, and the failure propagates out of
             // add_ChangeRilRight.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out point);
-            this.m_ConnectionPoint = (IConnectionPoint) point;
+            this.m_ConnectionPoint = point;
             // A fresh list is created together with the connection point, so the two are always
             // null or non-null together.
             this.m_aEventSinkHelpers = new ArrayList();

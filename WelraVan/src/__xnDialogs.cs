@@ -8,8 +8,8 @@ namespace WelraVan {
 /// </summary>
 [Guid("72BB2267-A86E-4DB4-B73C-45935483E23D")]
 [ComImport()]
-[TypeLibType(((short)(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)))]
-[InterfaceType(((short)(ComInterfaceType.InterfaceIsIDispatch)))]
+[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
+[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 public interface __xnDialogs {
 [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 [DispId(1)]

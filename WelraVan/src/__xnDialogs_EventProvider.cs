@@ -18,12 +18,12 @@ private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoi
 /// </summary>
 private void Init() {
 System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
-System.Guid sourceGuid = (new System.Guid(new byte[]{
-((byte)103U), ((byte)34U), ((byte)187U), ((byte)114U), ((byte)110U), ((byte)168U), ((byte)180U), ((byte)77U), ((byte)183U), ((byte)60U), ((byte)69U), ((byte)147U), ((byte)84U), ((byte)131U), ((byte)226U), ((byte)61U)}));
+System.Guid sourceGuid = new System.Guid(new byte[]{
+103, 34, 187, 114, 110, 168, 180, 77, 183, 60, 69, 147, 84, 131, 226, 61});
 // The byte array is the source interface's GUID; it must match the event interface or
 // FindConnectionPoint returns none.
 this.m_ConnectionPointContainer.FindConnectionPoint(ref sourceGuid, out connectionPoint);
-this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(connectionPoint));
+this.m_ConnectionPoint = connectionPoint;
 this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 }
 public void add_WMCommand(__xnDialogs_WMCommandEventHandler h) {
@@ -43,7 +43,7 @@ this.m_ConnectionPoint.Advise(helper, out cookie);
 helper.m_dwCookie = cookie;
 // The helper starts with a null delegate, so Combine just yields h; each helper carries exactly
 // one handler.
-helper.m_WMCommandDelegate = ((__xnDialogs_WMCommandEventHandler)(global::System.Delegate.Combine(((global::System.Delegate)(helper.m_WMCommandDelegate)), ((global::System.Delegate)(h)))));
+helper.m_WMCommandDelegate = (__xnDialogs_WMCommandEventHandler)System.Delegate.Combine(helper.m_WMCommandDelegate, h);
 this.m_aEventSinkHelpers.Add(helper);
 }
 finally {
@@ -99,7 +99,7 @@ __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
 int cookie = 0;
 this.m_ConnectionPoint.Advise(helper, out cookie);
 helper.m_dwCookie = cookie;
-helper.m_InitDialogDelegate = ((__xnDialogs_InitDialogEventHandler)(global::System.Delegate.Combine(((global::System.Delegate)(helper.m_InitDialogDelegate)), ((global::System.Delegate)(h)))));
+helper.m_InitDialogDelegate = (__xnDialogs_InitDialogEventHandler)System.Delegate.Combine(helper.m_InitDialogDelegate, h);
 this.m_aEventSinkHelpers.Add(helper);
 }
 finally {
@@ -146,7 +146,7 @@ __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
 int cookie = 0;
 this.m_ConnectionPoint.Advise(helper, out cookie);
 helper.m_dwCookie = cookie;
-helper.m_FileChangeDelegate = ((__xnDialogs_FileChangeEventHandler)(global::System.Delegate.Combine(((global::System.Delegate)(helper.m_FileChangeDelegate)), ((global::System.Delegate)(h)))));
+helper.m_FileChangeDelegate = (__xnDialogs_FileChangeEventHandler)System.Delegate.Combine(helper.m_FileChangeDelegate, h);
 this.m_aEventSinkHelpers.Add(helper);
 }
 finally {
@@ -193,7 +193,7 @@ __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
 int cookie = 0;
 this.m_ConnectionPoint.Advise(helper, out cookie);
 helper.m_dwCookie = cookie;
-helper.m_FolderChangeDelegate = ((__xnDialogs_FolderChangeEventHandler)(global::System.Delegate.Combine(((global::System.Delegate)(helper.m_FolderChangeDelegate)), ((global::System.Delegate)(h)))));
+helper.m_FolderChangeDelegate = (__xnDialogs_FolderChangeEventHandler)System.Delegate.Combine(helper.m_FolderChangeDelegate, h);
 this.m_aEventSinkHelpers.Add(helper);
 }
 finally {
@@ -240,7 +240,7 @@ __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
 int cookie = 0;
 this.m_ConnectionPoint.Advise(helper, out cookie);
 helper.m_dwCookie = cookie;
-helper.m_DialogOKDelegate = ((__xnDialogs_DialogOKEventHandler)(global::System.Delegate.Combine(((global::System.Delegate)(helper.m_DialogOKDelegate)), ((global::System.Delegate)(h)))));
+helper.m_DialogOKDelegate = (__xnDialogs_DialogOKEventHandler)System.Delegate.Combine(helper.m_DialogOKDelegate, h);
 this.m_aEventSinkHelpers.Add(helper);
 }
 finally {
@@ -287,7 +287,7 @@ __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
 int cookie = 0;
 this.m_ConnectionPoint.Advise(helper, out cookie);
 helper.m_dwCookie = cookie;
-helper.m_TypeChangeDelegate = ((__xnDialogs_TypeChangeEventHandler)(global::System.Delegate.Combine(((global::System.Delegate)(helper.m_TypeChangeDelegate)), ((global::System.Delegate)(h)))));
+helper.m_TypeChangeDelegate = (__xnDialogs_TypeChangeEventHandler)System.Delegate.Combine(helper.m_TypeChangeDelegate, h);
 this.m_aEventSinkHelpers.Add(helper);
 }
 finally {
@@ -334,7 +334,7 @@ __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
 int cookie = 0;
 this.m_ConnectionPoint.Advise(helper, out cookie);
 helper.m_dwCookie = cookie;
-helper.m_DialogCloseDelegate = ((__xnDialogs_DialogCloseEventHandler)(global::System.Delegate.Combine(((global::System.Delegate)(helper.m_DialogCloseDelegate)), ((global::System.Delegate)(h)))));
+helper.m_DialogCloseDelegate = (__xnDialogs_DialogCloseEventHandler)System.Delegate.Combine(helper.m_DialogCloseDelegate, h);
 this.m_aEventSinkHelpers.Add(helper);
 }
 finally {

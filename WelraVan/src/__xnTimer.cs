@@ -7,8 +7,8 @@ namespace WelraVan {
 /// </summary>
 [Guid("C212DCD9-BBCF-4411-858C-F9B33A150122")]
 [ComImport()]
-[TypeLibType(((short)(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)))]
-[InterfaceType(((short)(ComInterfaceType.InterfaceIsIDispatch)))]
+[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
+[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 public interface __xnTimer {
 [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 [DispId(1)]

@@ -14,10 +14,10 @@ private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoi
 private void Init() {
 System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
 // GUID bytes of the timer source interface, used to find its connection point.
-System.Guid sourceGuid = (new System.Guid(new byte[]{
-((byte)217U), ((byte)220U), ((byte)18U), ((byte)194U), ((byte)207U), ((byte)187U), ((byte)17U), ((byte)68U), ((byte)133U), ((byte)140U), ((byte)249U), ((byte)179U), ((byte)58U), ((byte)21U), ((byte)1U), ((byte)34U)}));
+System.Guid sourceGuid = new System.Guid(new byte[]{
+217, 220, 18, 194, 207, 187, 17, 68, 133, 140, 249, 179, 58, 21, 1, 34});
 this.m_ConnectionPointContainer.FindConnectionPoint(ref sourceGuid, out connectionPoint);
-this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(connectionPoint));
+this.m_ConnectionPoint = connectionPoint;
 this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 }
 public void add_OnTimer(__xnTimer_OnTimerEventHandler h) {
@@ -31,7 +31,7 @@ int cookie = 0;
 // Advise before adding to the list, so a failed Advise leaves no half-registered helper.
 this.m_ConnectionPoint.Advise(helper, out cookie);
 helper.m_dwCookie = cookie;
-helper.m_OnTimerDelegate = ((__xnTimer_OnTimerEventHandler)(global::System.Delegate.Combine(((global::System.Delegate)(helper.m_OnTimerDelegate)), ((global::System.Delegate)(h)))));
+helper.m_OnTimerDelegate = (__xnTimer_OnTimerEventHandler)System.Delegate.Combine(helper.m_OnTimerDelegate, h);
 this.m_aEventSinkHelpers.Add(helper);
 }
 finally {
