@@ -117,7 +117,6 @@ namespace ConceptComTimeSurvey {
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FHidden), ClassInterface(ClassInterfaceType.None)]
     public sealed class __cptTimeSurveyQty_SinkHelper : __cptTimeSurveyQty {
-        // Methods
         internal __cptTimeSurveyQty_SinkHelper() {
             this.m_dwCookie = 0;
             this.m_ChangeRilRightDelegate = null;
@@ -134,7 +133,6 @@ namespace ConceptComTimeSurvey {
             }
         }
 
-        // Fields
         public __cptTimeSurveyQty_ChangeRilRightEventHandler m_ChangeRilRightDelegate;
         /// <summary>
         /// Zero means not yet advised. Otherwise it holds the cookie needed for Unadvise.
@@ -151,7 +149,6 @@ namespace ConceptComTimeSurvey {
     }
 
     internal sealed partial class __cptTimeSurveyQty_EventProvider : __cptTimeSurveyQty_Event, IDisposable {
-        // Methods
         public __cptTimeSurveyQty_EventProvider(object RefObject) {
             // The source must implement IConnectionPointContainer. Otherwise the cast throws
             // InvalidCastException here instead of on first subscription.
@@ -239,7 +236,6 @@ namespace ConceptComTimeSurvey {
             }
         }
 
-        // Fields
         private ArrayList m_aEventSinkHelpers;
         private IConnectionPoint m_ConnectionPoint;
         private IConnectionPointContainer m_ConnectionPointContainer;

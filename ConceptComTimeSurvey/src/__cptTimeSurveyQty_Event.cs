@@ -13,7 +13,6 @@ namespace ConceptComTimeSurvey {
     }
 
     internal sealed partial class __cptTimeSurveyQty_EventProvider {
-        // Methods
         event __cptTimeSurveyQty_ChangeRilRightEventHandler __cptTimeSurveyQty_Event.ChangeRilRight {
             add { this.add_ChangeRilRight(value); }
             remove { this.remove_ChangeRilRight(value); }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Threading;
-using WelraVan;
 using System.Runtime.InteropServices;
 namespace WelraVan {
 /// <summary>
@@ -63,9 +62,9 @@ int index = 0;
 // An empty list skips the loop, so removing an unknown or already removed handler does nothing.
 if (index < count) {
 do  {
-__xnDialogs_SinkHelper helper = ((__xnDialogs_SinkHelper)(this.m_aEventSinkHelpers[index]));
+__xnDialogs_SinkHelper helper = (__xnDialogs_SinkHelper)this.m_aEventSinkHelpers[index];
 // Helpers for other events have a null field here and are skipped.
-if (((helper.m_WMCommandDelegate != null) && helper.m_WMCommandDelegate.Equals(h))) {
+if ((helper.m_WMCommandDelegate != null) && helper.m_WMCommandDelegate.Equals(h)) {
 this.m_aEventSinkHelpers.RemoveAt(index);
 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 // count is the size before RemoveAt; when other helpers remain the connection point stays open.
@@ -79,7 +78,7 @@ this.m_ConnectionPoint = null;
 this.m_aEventSinkHelpers = null;
 break;
 }
-index = (index + 1);
+index = index + 1;
 }
 while (index < count);
 }
@@ -114,8 +113,8 @@ int count = this.m_aEventSinkHelpers.Count;
 int index = 0;
 if (index < count) {
 do  {
-__xnDialogs_SinkHelper helper = ((__xnDialogs_SinkHelper)(this.m_aEventSinkHelpers[index]));
-if (((helper.m_InitDialogDelegate != null) && helper.m_InitDialogDelegate.Equals(h))) {
+__xnDialogs_SinkHelper helper = (__xnDialogs_SinkHelper)this.m_aEventSinkHelpers[index];
+if ((helper.m_InitDialogDelegate != null) && helper.m_InitDialogDelegate.Equals(h)) {
 this.m_aEventSinkHelpers.RemoveAt(index);
 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 if (count > 1) {
@@ -126,7 +125,7 @@ this.m_ConnectionPoint = null;
 this.m_aEventSinkHelpers = null;
 break;
 }
-index = (index + 1);
+index = index + 1;
 }
 while (index < count);
 }
@@ -161,8 +160,8 @@ int count = this.m_aEventSinkHelpers.Count;
 int index = 0;
 if (index < count) {
 do  {
-__xnDialogs_SinkHelper helper = ((__xnDialogs_SinkHelper)(this.m_aEventSinkHelpers[index]));
-if (((helper.m_FileChangeDelegate != null) && helper.m_FileChangeDelegate.Equals(h))) {
+__xnDialogs_SinkHelper helper = (__xnDialogs_SinkHelper)this.m_aEventSinkHelpers[index];
+if ((helper.m_FileChangeDelegate != null) && helper.m_FileChangeDelegate.Equals(h)) {
 this.m_aEventSinkHelpers.RemoveAt(index);
 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 if (count > 1) {
@@ -173,7 +172,7 @@ this.m_ConnectionPoint = null;
 this.m_aEventSinkHelpers = null;
 break;
 }
-index = (index + 1);
+index = index + 1;
 }
 while (index < count);
 }
@@ -208,8 +207,8 @@ int count = this.m_aEventSinkHelpers.Count;
 int index = 0;
 if (index < count) {
 do  {
-__xnDialogs_SinkHelper helper = ((__xnDialogs_SinkHelper)(this.m_aEventSinkHelpers[index]));
-if (((helper.m_FolderChangeDelegate != null) && helper.m_FolderChangeDelegate.Equals(h))) {
+__xnDialogs_SinkHelper helper = (__xnDialogs_SinkHelper)this.m_aEventSinkHelpers[index];
+if ((helper.m_FolderChangeDelegate != null) && helper.m_FolderChangeDelegate.Equals(h)) {
 this.m_aEventSinkHelpers.RemoveAt(index);
 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 if (count > 1) {
@@ -220,7 +219,7 @@ this.m_ConnectionPoint = null;
 this.m_aEventSinkHelpers = null;
 break;
 }
-index = (index + 1);
+index = index + 1;
 }
 while (index < count);
 }
@@ -255,8 +254,8 @@ int count = this.m_aEventSinkHelpers.Count;
 int index = 0;
 if (index < count) {
 do  {
-__xnDialogs_SinkHelper helper = ((__xnDialogs_SinkHelper)(this.m_aEventSinkHelpers[index]));
-if (((helper.m_DialogOKDelegate != null) && helper.m_DialogOKDelegate.Equals(h))) {
+__xnDialogs_SinkHelper helper = (__xnDialogs_SinkHelper)this.m_aEventSinkHelpers[index];
+if ((helper.m_DialogOKDelegate != null) && helper.m_DialogOKDelegate.Equals(h)) {
 this.m_aEventSinkHelpers.RemoveAt(index);
 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 if (count > 1) {
@@ -267,7 +266,7 @@ this.m_ConnectionPoint = null;
 this.m_aEventSinkHelpers = null;
 break;
 }
-index = (index + 1);
+index = index + 1;
 }
 while (index < count);
 }
@@ -302,8 +301,8 @@ int count = this.m_aEventSinkHelpers.Count;
 int index = 0;
 if (index < count) {
 do  {
-__xnDialogs_SinkHelper helper = ((__xnDialogs_SinkHelper)(this.m_aEventSinkHelpers[index]));
-if (((helper.m_TypeChangeDelegate != null) && helper.m_TypeChangeDelegate.Equals(h))) {
+__xnDialogs_SinkHelper helper = (__xnDialogs_SinkHelper)this.m_aEventSinkHelpers[index];
+if ((helper.m_TypeChangeDelegate != null) && helper.m_TypeChangeDelegate.Equals(h)) {
 this.m_aEventSinkHelpers.RemoveAt(index);
 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 if (count > 1) {
@@ -314,7 +313,7 @@ this.m_ConnectionPoint = null;
 this.m_aEventSinkHelpers = null;
 break;
 }
-index = (index + 1);
+index = index + 1;
 }
 while (index < count);
 }
@@ -349,8 +348,8 @@ int count = this.m_aEventSinkHelpers.Count;
 int index = 0;
 if (index < count) {
 do  {
-__xnDialogs_SinkHelper helper = ((__xnDialogs_SinkHelper)(this.m_aEventSinkHelpers[index]));
-if (((helper.m_DialogCloseDelegate != null) && helper.m_DialogCloseDelegate.Equals(h))) {
+__xnDialogs_SinkHelper helper = (__xnDialogs_SinkHelper)this.m_aEventSinkHelpers[index];
+if ((helper.m_DialogCloseDelegate != null) && helper.m_DialogCloseDelegate.Equals(h)) {
 this.m_aEventSinkHelpers.RemoveAt(index);
 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 if (count > 1) {
@@ -361,7 +360,7 @@ this.m_ConnectionPoint = null;
 this.m_aEventSinkHelpers = null;
 break;
 }
-index = (index + 1);
+index = index + 1;
 }
 while (index < count);
 }

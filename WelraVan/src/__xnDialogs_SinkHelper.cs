@@ -34,25 +34,21 @@ m_DialogCloseDelegate = null;
 public void WMCommand(int hDlg, ref int wParam, ref int lParam) {
 if (m_WMCommandDelegate != null) {
 m_WMCommandDelegate(hDlg, ref wParam, ref lParam);
-return;
 }
 }
 public void InitDialog(int hDlg) {
 if (m_InitDialogDelegate != null) {
 m_InitDialogDelegate(hDlg);
-return;
 }
 }
 public void FileChange(int hDlg) {
 if (m_FileChangeDelegate != null) {
 m_FileChangeDelegate(hDlg);
-return;
 }
 }
 public void FolderChange(int hDlg) {
 if (m_FolderChangeDelegate != null) {
 m_FolderChangeDelegate(hDlg);
-return;
 }
 }
 /// <summary>
@@ -62,19 +58,16 @@ return;
 public void DialogOK(ref bool bCancel) {
 if (m_DialogOKDelegate != null) {
 m_DialogOKDelegate(ref bCancel);
-return;
 }
 }
 public void TypeChange(int hDlg) {
 if (m_TypeChangeDelegate != null) {
 m_TypeChangeDelegate(hDlg);
-return;
 }
 }
 public void DialogClose() {
 if (m_DialogCloseDelegate != null) {
 m_DialogCloseDelegate();
-return;
 }
 }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Threading;
-using WelraVan;
 using System.Runtime.InteropServices;
 namespace WelraVan {
 /// <summary>
@@ -46,10 +45,10 @@ int count = this.m_aEventSinkHelpers.Count;
 int index = 0;
 if (index < count) {
 do  {
-__xnTimer_SinkHelper helper = ((__xnTimer_SinkHelper)(this.m_aEventSinkHelpers[index]));
+__xnTimer_SinkHelper helper = (__xnTimer_SinkHelper)this.m_aEventSinkHelpers[index];
 // Matches the first helper whose delegate equals h; later duplicates stay until removed
 // separately.
-if (((helper.m_OnTimerDelegate != null) && helper.m_OnTimerDelegate.Equals(h))) {
+if ((helper.m_OnTimerDelegate != null) && helper.m_OnTimerDelegate.Equals(h)) {
 this.m_aEventSinkHelpers.RemoveAt(index);
 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 // Only when this was the last helper is the connection point released and reset to null.
@@ -61,7 +60,7 @@ this.m_ConnectionPoint = null;
 this.m_aEventSinkHelpers = null;
 break;
 }
-index = (index + 1);
+index = index + 1;
 }
 while (index < count);
 }

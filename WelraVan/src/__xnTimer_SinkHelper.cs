@@ -12,7 +12,6 @@ m_OnTimerDelegate = null;
 public void OnTimer() {
 if (m_OnTimerDelegate != null) {
 m_OnTimerDelegate();
-return;
 }
 }
 }
