@@ -36,7 +36,7 @@ namespace ConceptComTimeSurvey {
         /// variable again after the call.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName, DispId(0x68000000)]
-        void set_Details([In, MarshalAs(UnmanagedType.Interface), Out] ref cptTimeSurveyDets p0);
+        void set_Details([In, MarshalAs(UnmanagedType.Interface), Out] ref cptTimeSurveyDets objDetails);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x6003000f)]
         void ResetSurveyID();
     }
